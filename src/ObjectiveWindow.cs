@@ -15,13 +15,6 @@ void Start () {
 		firstVect3 = new Vector3(1F, 1f, 1F);
 		secondVect3 = new Vector3(Screen.width / 1920f, Screen.height / 1080f, 1f);
 					OWtopSize = 198;
-			isBijiCollected = false;
-				isKachuaCollected = false;
-				isMisriCollected = false; 
-				isAlizaCollected = false;
-				isEijiCollected = false; 
-				isMamaCollected = false;
-				isLalanjiCollected = false; 
 }
 	
 // Update is called once per frame

@@ -191,7 +191,7 @@ public class VehicleScript : MonoBehaviour
 
 	void FixedUpdate()
 	{
-		if (!MainMenu.SoundButtonClicked)
+		if (MainMenu.SoundButtonClicked)
 		{
 			audio.mute = true;
 		}

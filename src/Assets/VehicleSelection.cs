@@ -57,9 +57,9 @@ public class VehicleSelectionScreen : MonoBehaviour
 
 			if (GUI.Button(new Rect(1285, 1100, 459, 234), string.Empty, "Start"))
 			{
-				carFlag = false;
-				bikeFlag = false;
-				cycleFlag = true;
+				MainMenu.carFlag = false;
+				MainMenu.bikeFlag = false;
+				MainMenu.cycleFlag = true;
 				Application.LoadLevel("InGame");
 			}
 		}
@@ -68,9 +68,9 @@ public class VehicleSelectionScreen : MonoBehaviour
 			GUI.DrawTexture(new Rect(1163, 400, 728, 704),scooterImage);
 			if (GUI.Button(new Rect(1285, 1100, 459, 234), string.Empty, "Start"))
 			{
-				carFlag = false;
-				bikeFlag = true;
-				cycleFlag = false;
+				MainMenu.carFlag = false;
+				MainMenu.bikeFlag = true;
+				MainMenu.cycleFlag = false;
 				Application.LoadLevel("InGame");
 			}
 		}
@@ -80,9 +80,9 @@ public class VehicleSelectionScreen : MonoBehaviour
 						
 			if (GUI.Button(new Rect(1285, 1100, 459, 234), string.Empty, "Start"))
 			{
-				carFlag = true;
-				bikeFlag = false;
-				cycleFlag = false;
+				MainMenu.carFlag = true;
+				MainMenu.bikeFlag = false;
+				MainMenu.cycleFlag = false;
 				Application.LoadLevel("InGame");
 			}
 		}

@@ -303,6 +303,7 @@ public class MainMenu : MonoBehaviour {
 
 	void LateUpdate()
 	{
+		PlayerPrefs.SetInt("Score", Score);
 
         PlayerPrefs.SetInt("scooterUnlockedInt", scooterUnlockedInt); 
 

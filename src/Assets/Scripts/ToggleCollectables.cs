@@ -12,7 +12,6 @@ public class ToggleCollectables : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		ObjectiveWindow.isBijiCollected = true;
 		Biji.SetActive (true);
 		Kachua.SetActive (false);
 		Misri.SetActive (false);
@@ -56,7 +55,7 @@ public class ToggleCollectables : MonoBehaviour {
 		}
 		if (VehicleScript.Lallan_Count == 50) {
 			Lallanji.SetActive (false);
-			ObjectiveWindow.isBijiCollected = true;
+			ObjectiveWindow.isLalanjiCollected = true;
 		}
 	}
 }
