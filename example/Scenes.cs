@@ -45,18 +45,19 @@ public static class Scenes
 		Item(new GameObject("FuelCollectables"), "fuel");
 		Item(new GameObject("EnergyCollectables"), "Energy");
 		GameObject story = new GameObject("StoryModeLevels");
+		GameObject[] levels = new GameObject[7];
 		for (int n = 1; n <= 6; n++)
-			Item(Child(story, "level_" + n), "Level_" + n + "_Trigger");
-		GameObject first = Host.objects.First(g => g.name == "level_1");
+			Item(levels[n] = Child(story, "level_" + n), "Level_" + n + "_Trigger");
 		foreach (string item in new[] { "Coin_10", "Coin_50", "Coin_100", "Coin_500", "Indumati", "HelpScreen" })
-			Item(first, item);
-		Item(Host.objects.First(g => g.name == "level_6"), "Level_6_End_Trigger");
-		Item(Host.objects.First(g => g.name == "level_6"), "StoryLevelEndTrigger");
+			Item(levels[1], item);
+		Item(levels[6], "Level_6_End_Trigger");
+		Item(levels[6], "StoryLevelEndTrigger");
 		GameObject mission = new GameObject("MissionModeLevels");
+		levels = new GameObject[11];
 		for (int n = 1; n <= 10; n++)
-			Item(Child(mission, "MissionModeLevel_" + n.ToString("00")), "MissionModeLevel_" + n.ToString("00") + "_Trigger");
+			Item(levels[n] = Child(mission, "MissionModeLevel_" + n.ToString("00")), "MissionModeLevel_" + n.ToString("00") + "_Trigger");
 		foreach (string item in new[] { "Coin_10", "Coin_50", "Coin_100", "Coin_500" })
-			Item(Host.objects.First(g => g.name == "MissionModeLevel_01"), item);
+			Item(levels[1], item);
 		new GameObject("CarCamera");
 		new GameObject("ScooterCamera");
 		new GameObject("CycleCamera");

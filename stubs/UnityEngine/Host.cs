@@ -44,11 +44,13 @@ namespace UnityEngine
 
 			// A click is an event of its own, sent front to back, before the repaint that is recorded.
 			List<MonoBehaviour> gui = Behaviours().OrderBy(b => b.guiDepth).ToList();
-			GUI.repaint = !GUI.click;
 			if (GUI.click)
+			{
+				GUI.repaint = false;
 				Gui(gui);
-			GUI.click = false;
-			GUI.repaint = true;
+				GUI.click = false;
+				GUI.repaint = true;
+			}
 			drawn.Clear();
 			Gui(gui);
 

@@ -92,7 +92,7 @@ namespace UnityEngine
 	{
 		public GameObject gameObject;
 
-		public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
+		public override string name { get { return gameObject.name; } }
 		internal override bool alive { get { return !destroyed && gameObject.alive; } }
 		public Transform transform { get { return gameObject.transform; } }
 		public string tag { get { return gameObject.tag; } }
