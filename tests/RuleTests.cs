@@ -7,18 +7,19 @@ public class RuleTests : Play
 	[Fact]
 	public void UpgradePriceDoublesFromTheSecondLevelAndIsRefusedWhenShortOrAtMaximum()
 	{
-		Run("MainMenu", "Score=30000", "CycleGearUpgradeCounter=1", "CycleEnergyUpgradeCounter=5");
+		Run("MainMenu", "Score=45000", "CycleGearUpgradeCounter=1", "CycleEnergyUpgradeCounter=5");
 		Assert.Contains("Label \"20000\" (916,", Do(MissionMode, CycleGear));
 		string screen = Do(Yes);
-		Assert.Contains("Label \"10000\" (131,", screen);
+		Assert.Contains("Label \"25000\" (131,", screen);
 		Assert.Contains("Label \"2 / 5\" (701,541,", screen);
 		Assert.Contains("Label \"40000\" (916,", Do(CycleGear));
 		screen = Do(Yes);
 		Assert.Contains("Texture NotEnoughCoinsUpgrade", screen);
-		Assert.Contains("Label \"10000\" (131,", screen);
+		Assert.Contains("Label \"25000\" (131,", screen);
 		Assert.Contains("Label \"2 / 5\" (701,541,", screen);
 		Assert.DoesNotContain("NotEnoughCoins", Do(Cancel));
-		screen = Do(CycleEnergy);
+		Assert.Contains("Label \"40000\" (916,", Do(CycleGear));
+		screen = Do(No, CycleEnergy);
 		Assert.Contains("Texture UpgradedMaxLevel", screen);
 		Assert.DoesNotContain("DoUwannaUpgrade", screen);
 		Assert.DoesNotContain("UpgradedMaxLevel", Do(Ok));

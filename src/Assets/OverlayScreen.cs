@@ -95,7 +95,7 @@ public class OverlayScreen : MonoBehaviour {
 		//Show upgrade cycle tyre screen
 		if(MainMenu.WannaUpgradeCycleTyre)
 		{
-			if(MainMenu.Score - MainMenu.CycleTyreUpgradeCost >= 0)
+			if(MainMenu.Score - MainMenu.CycleTyreUpgradeCost * (MainMenu.CycleTyreUpgradeCounter >= 1 ? 2 : 1) >= 0)
 			{
 				CoinsAvailable = true;
 			}
@@ -119,7 +119,7 @@ public class OverlayScreen : MonoBehaviour {
 			
 			if(GUI.Button(YesRect, "", "Yes"))
 			{
-				if(MainMenu.CycleTyreUpgradeCounter >= 1)
+				if(MainMenu.CycleTyreUpgradeCounter >= 1 && CoinsAvailable)
 				{
 					MainMenu.CycleTyreUpgradeCost *= 2;
 				}
@@ -146,7 +146,7 @@ public class OverlayScreen : MonoBehaviour {
 		//Show upgrade cycle gear screen
 		if(MainMenu.WannaUpgradeCycleGear)
 		{
-			if(MainMenu.Score - MainMenu.CycleGearUpgradeCost >= 0)
+			if(MainMenu.Score - MainMenu.CycleGearUpgradeCost * (MainMenu.CycleGearUpgradeCounter >= 1 ? 2 : 1) >= 0)
 			{
 				CoinsAvailable = true;
 			}
@@ -170,7 +170,7 @@ public class OverlayScreen : MonoBehaviour {
 			
 			if(GUI.Button(YesRect, "", "Yes"))
 			{
-				if(MainMenu.CycleGearUpgradeCounter >= 1)
+				if(MainMenu.CycleGearUpgradeCounter >= 1 && CoinsAvailable)
 				{
 					MainMenu.CycleGearUpgradeCost *= 2;
 				}
@@ -197,7 +197,7 @@ public class OverlayScreen : MonoBehaviour {
 		//Show upgrade cycle energy screen
 		if(MainMenu.WannaUpgradeCycleEnergy)
 		{
-			if(MainMenu.Score - MainMenu.CycleEnergyUpgradeCost >= 0)
+			if(MainMenu.Score - MainMenu.CycleEnergyUpgradeCost * (MainMenu.CycleEnergyUpgradeCounter >= 1 ? 2 : 1) >= 0)
 			{
 				CoinsAvailable = true;
 			}
@@ -221,7 +221,7 @@ public class OverlayScreen : MonoBehaviour {
 			
 			if(GUI.Button(YesRect, "", "Yes"))
 			{
-				if(MainMenu.CycleEnergyUpgradeCounter >= 1)
+				if(MainMenu.CycleEnergyUpgradeCounter >= 1 && CoinsAvailable)
 				{
 					MainMenu.CycleEnergyUpgradeCost *= 2;
 				}
@@ -248,7 +248,7 @@ public class OverlayScreen : MonoBehaviour {
 		//Show upgrade scooter tyre screen
 		if(MainMenu.WannaUpgradeScooterTyre)
 		{
-			if(MainMenu.Score - MainMenu.ScooterTyreUpgradeCost >= 0)
+			if(MainMenu.Score - MainMenu.ScooterTyreUpgradeCost * (MainMenu.ScooterTyreUpgradeCounter >= 1 ? 2 : 1) >= 0)
 			{
 				CoinsAvailable = true;
 			}
@@ -272,7 +272,7 @@ public class OverlayScreen : MonoBehaviour {
 			
 			if(GUI.Button(YesRect, "", "Yes"))
 			{
-				if(MainMenu.ScooterTyreUpgradeCounter >= 1)
+				if(MainMenu.ScooterTyreUpgradeCounter >= 1 && CoinsAvailable)
 				{
 					MainMenu.ScooterTyreUpgradeCost *= 2;
 				}
@@ -299,7 +299,7 @@ public class OverlayScreen : MonoBehaviour {
 		//Show upgrade scooter engine screen
 		if(MainMenu.WannaUpgradeScooterEngine)
 		{
-			if(MainMenu.Score - MainMenu.ScooterEngineUpgradeCost >= 0)
+			if(MainMenu.Score - MainMenu.ScooterEngineUpgradeCost * (MainMenu.ScooterEngineUpgradeCounter >= 1 ? 2 : 1) >= 0)
 			{
 				CoinsAvailable = true;
 			}
@@ -323,7 +323,7 @@ public class OverlayScreen : MonoBehaviour {
 			
 			if(GUI.Button(YesRect, "", "Yes"))
 			{
-				if(MainMenu.ScooterEngineUpgradeCounter >= 1)
+				if(MainMenu.ScooterEngineUpgradeCounter >= 1 && CoinsAvailable)
 				{
 					MainMenu.ScooterEngineUpgradeCost *= 2;
 				}
@@ -350,7 +350,7 @@ public class OverlayScreen : MonoBehaviour {
 		//Show upgrade scooter chassis screen
 		if(MainMenu.WannaUpgradeScooterChassis)
 		{
-			if(MainMenu.Score - MainMenu.ScooterChassisUpgradeCost >= 0)
+			if(MainMenu.Score - MainMenu.ScooterChassisUpgradeCost * (MainMenu.ScooterChassisUpgradeCounter >= 1 ? 2 : 1) >= 0)
 			{
 				CoinsAvailable = true;
 			}
@@ -374,7 +374,7 @@ public class OverlayScreen : MonoBehaviour {
 			
 			if(GUI.Button(YesRect, "", "Yes"))
 			{
-				if(MainMenu.ScooterChassisUpgradeCounter >= 1)
+				if(MainMenu.ScooterChassisUpgradeCounter >= 1 && CoinsAvailable)
 				{
 					MainMenu.ScooterChassisUpgradeCost *= 2;
 				}
@@ -401,7 +401,7 @@ public class OverlayScreen : MonoBehaviour {
 		//Show upgrade scooter suspension screen
 		if(MainMenu.WannaUpgradeScooterSuspension)
 		{
-			if(MainMenu.Score - MainMenu.ScooterSuspensionUpgradeCost >= 0)
+			if(MainMenu.Score - MainMenu.ScooterSuspensionUpgradeCost * (MainMenu.ScooterSuspensionUpgradeCounter >= 1 ? 2 : 1) >= 0)
 			{
 				CoinsAvailable = true;
 			}
@@ -425,7 +425,7 @@ public class OverlayScreen : MonoBehaviour {
 			
 			if(GUI.Button(YesRect, "", "Yes"))
 			{
-				if(MainMenu.ScooterSuspensionUpgradeCounter >= 1)
+				if(MainMenu.ScooterSuspensionUpgradeCounter >= 1 && CoinsAvailable)
 				{
 					MainMenu.ScooterSuspensionUpgradeCost *= 2;
 				}
@@ -452,7 +452,7 @@ public class OverlayScreen : MonoBehaviour {
 		//Show upgrade Car engine screen
 		if(MainMenu.WannaUpgradeCarEngine)
 		{
-			if(MainMenu.Score - MainMenu.CarEngineUpgradeCost >= 0)
+			if(MainMenu.Score - MainMenu.CarEngineUpgradeCost * (MainMenu.CarEngineUpgradeCounter >= 1 ? 2 : 1) >= 0)
 			{
 				CoinsAvailable = true;
 			}
@@ -476,7 +476,7 @@ public class OverlayScreen : MonoBehaviour {
 			
 			if(GUI.Button(YesRect, "", "Yes"))
 			{
-				if(MainMenu.CarEngineUpgradeCounter >= 1)
+				if(MainMenu.CarEngineUpgradeCounter >= 1 && CoinsAvailable)
 				{
 					MainMenu.CarEngineUpgradeCost *= 2;
 				}
@@ -503,7 +503,7 @@ public class OverlayScreen : MonoBehaviour {
 		//Show upgrade Car tyre screen
 		if(MainMenu.WannaUpgradeCarTyre)
 		{
-			if(MainMenu.Score - MainMenu.CarTyreUpgradeCost >= 0)
+			if(MainMenu.Score - MainMenu.CarTyreUpgradeCost * (MainMenu.CarTyreUpgradeCounter >= 1 ? 2 : 1) >= 0)
 			{
 				CoinsAvailable = true;
 			}
@@ -527,7 +527,7 @@ public class OverlayScreen : MonoBehaviour {
 			
 			if(GUI.Button(YesRect, "", "Yes"))
 			{
-				if(MainMenu.CarTyreUpgradeCounter >= 1)
+				if(MainMenu.CarTyreUpgradeCounter >= 1 && CoinsAvailable)
 				{
 					MainMenu.CarTyreUpgradeCost *= 2;
 				}
@@ -554,7 +554,7 @@ public class OverlayScreen : MonoBehaviour {
 		//Show upgrade Car chassis screen
 		if(MainMenu.WannaUpgradeCarChassis)
 		{
-			if(MainMenu.Score - MainMenu.CarChassisUpgradeCost >= 0)
+			if(MainMenu.Score - MainMenu.CarChassisUpgradeCost * (MainMenu.CarChassisUpgradeCounter >= 1 ? 2 : 1) >= 0)
 			{
 				CoinsAvailable = true;
 			}
@@ -578,7 +578,7 @@ public class OverlayScreen : MonoBehaviour {
 			
 			if(GUI.Button(YesRect, "", "Yes"))
 			{
-				if(MainMenu.CarChassisUpgradeCounter >= 1)
+				if(MainMenu.CarChassisUpgradeCounter >= 1 && CoinsAvailable)
 				{
 					MainMenu.CarChassisUpgradeCost *= 2;
 				}
@@ -605,7 +605,7 @@ public class OverlayScreen : MonoBehaviour {
 		//Show upgrade Car suspension screen
 		if(MainMenu.WannaUpgradeCarSuspension)
 		{
-			if(MainMenu.Score - MainMenu.CarSuspensionUpgradeCost >= 0)
+			if(MainMenu.Score - MainMenu.CarSuspensionUpgradeCost * (MainMenu.CarSuspensionUpgradeCounter >= 1 ? 2 : 1) >= 0)
 			{
 				CoinsAvailable = true;
 			}
@@ -629,7 +629,7 @@ public class OverlayScreen : MonoBehaviour {
 			
 			if(GUI.Button(YesRect, "", "Yes"))
 			{
-				if(MainMenu.CarSuspensionUpgradeCounter >= 1)
+				if(MainMenu.CarSuspensionUpgradeCounter >= 1 && CoinsAvailable)
 				{
 					MainMenu.CarSuspensionUpgradeCost *= 2;
 				}
