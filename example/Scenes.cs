@@ -82,6 +82,7 @@ public static class Scenes
 		Add<SoundScript>(sound);
 		Add<PauseMenu>(new GameObject("PauseMenu"));
 		Add<GameOverMenu>(new GameObject("GameOverMenu"));
+		Add<HelpScreenMenu>(new GameObject("HelpScreenMenu"));
 	}
 
 	// A vehicle tagged Player, with its wheels, its script and inspector values, its level switch and gauges.

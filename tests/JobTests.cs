@@ -267,6 +267,11 @@ public class JobTests : Play
 		Assert.Contains("help", screen);
 		Assert.DoesNotContain("RepeatButton", screen);
 		Assert.Equal(1, VehicleScript.ShowHelpScreenCounter);
+		Assert.Contains("Texture HelpScreenTexture", screen);
+		screen = Do("click 960 896", Accelerate, "frames 2");
+		Assert.DoesNotContain("HelpScreenTexture", screen);
+		Assert.Contains("RepeatButton AirACW", screen);
+		Assert.Contains("motor 2.73", screen);
 	}
 
 	[Fact]
