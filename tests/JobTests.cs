@@ -84,6 +84,9 @@ public class JobTests : Play
 		Assert.Contains("Texture Check (176,2229,", screen);
 		Assert.Single(Regex.Matches(screen, "Texture Check"));
 		Assert.Contains("Texture WindowTexture (181,-81,", Do("drag 960 800 400"));
+		Do("hold 960 800", "frames 1");
+		Host.MoveMouse(960, 790);
+		Assert.Contains("Texture WindowTexture (181,-151,", Do("frames 3", "release"));
 		Assert.DoesNotContain("WindowTexture", Do(Back));
 	}
 
@@ -96,7 +99,10 @@ public class JobTests : Play
 		Assert.Contains("Texture AboutScreenFG", screen);
 		Assert.Contains("Texture WindowTexture (181,199,", screen);
 		Assert.Contains("Texture WindowTexture (181,99,", Do("drag 960 800 400"));
-		Assert.Contains("Texture WindowTexture (181,199,", Do("drag 960 400 800"));
+		Do("hold 960 800", "frames 1");
+		Host.MoveMouse(960, 790);
+		Assert.Contains("Texture WindowTexture (181,74,", Do("frames 3", "release"));
+		Assert.Contains("Texture WindowTexture (181,174,", Do("drag 960 400 800"));
 		Assert.Contains("Button StoryMode", Do(Back));
 	}
 
@@ -263,6 +269,7 @@ public class JobTests : Play
 		Assert.Contains("flags: story over, win sound", Do("release", "touch StoryLevelEndTrigger"));
 		Do("touch Indumati");
 		Assert.Equal(500, GameObject.FindGameObjectWithTag("Player").GetComponent<VehicleScript>().DragValue);
+		Assert.Contains("drag 1 gravity", Do("touch Indumati", "move 5 0.5", "frames 1"));
 		screen = Do("touch HelpScreen");
 		Assert.Contains("help", screen);
 		Assert.DoesNotContain("RepeatButton", screen);
@@ -279,7 +286,7 @@ public class JobTests : Play
 	{
 		Story();
 		string screen = Do("wheels 100", "frames 2");
-		Assert.Contains("Texture speedOMeterDial", screen);
+		Assert.Contains("Texture speedOMeterDial (1580,890,380,380)", screen);
 		Assert.Contains("Texture speedOMeterPointer (1620,930,300,300) turned 15.6", screen);
 		Assert.Contains("RPMNeedle turned -220", screen);
 		Assert.Contains("Needle turned -150", screen);

@@ -592,7 +592,7 @@ public class VehicleScript : MonoBehaviour
 		{
 			Destroy(other.gameObject);
 			InduPauseButtonClicked = true;
-			DragValue = DragValue - 500;
+			DragValue = DragValue / 2;
 		}
 		if (other.tag == "Level_6_End_Trigger")
 		{

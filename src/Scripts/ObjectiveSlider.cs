@@ -23,6 +23,7 @@ public class ObjectiveSlider : MonoBehaviour {
 				if (newY > prevY) {
 				if (ObjectiveWindow.OWtopSize > -1300)
 					ObjectiveWindow.OWtopSize = ObjectiveWindow.OWtopSize - 70;	
+				prevY = newY;
 				}
 								
 				else {	

@@ -24,6 +24,7 @@ public class Slider : MonoBehaviour {
 						AboutWindow.topSize -= 25;
 
 					}
+					prevY = newY;
 				}
 
 				else if( newY < prevY )

@@ -17,7 +17,7 @@ public class SpeedOMeters : MonoBehaviour {
 	public float rotationAngle;
 	// Use this for initialization
 	void Start () {
-		speedOMeterDialRect = new Rect(1004,674,380,380);
+		speedOMeterDialRect = new Rect(Screen.width-340,Screen.height-190,380,380);
 		
 	}
 	
