@@ -289,7 +289,7 @@ public class JobTests : Play
 		Assert.Contains("Texture speedOMeterDial (1580,890,380,380)", screen);
 		Assert.Contains("Texture speedOMeterPointer (1620,930,300,300) turned 15.6", screen);
 		Assert.Contains("RPMNeedle turned -220", screen);
-		Assert.Contains("Needle turned -150", screen);
+		Assert.Contains("Needle turned -100", screen);
 		Assert.Contains("Stats at 1920,30.1", screen);
 	}
 

@@ -199,7 +199,7 @@ public class VehicleScript : MonoBehaviour
 		{
 			audio.mute = false;
 		}
-		RPM_value = BackWheel.rpm + FrontWheel.rpm / 2;
+		RPM_value = (BackWheel.rpm + FrontWheel.rpm) / 2;
 		PlayerPrefs.SetInt("Score", Score);
 		PlayerPrefs.SetInt("HelpScreenCounter", ShowHelpScreenCounter);
 
