@@ -14,7 +14,7 @@ public class GameOverMenu : MonoBehaviour {
 		restartRect = new Rect(285, 530, 380, 380);
 		quitRect = new Rect(1195, 545, 380, 380);
 		firstVect3 = new Vector3(1, 1, 1);
-		secondVect3 = new Vector3((float)Screen.width / 2048f, (float)Screen.height / 1536f, 1);	
+		secondVect3 = new Vector3(Screen.width / 2048f, Screen.height / 1536f, 1);	
 	}
 
 	void OnGUI()

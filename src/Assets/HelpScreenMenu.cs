@@ -12,7 +12,7 @@ public class HelpScreenMenu : MonoBehaviour {
 		helpRect = new Rect(-2, -2, 2048, 1536);
 		okRect = new Rect(834, 1150, 380, 250);
 		firstVect3 = new Vector3(1, 1, 1);
-		secondVect3 = new Vector3((float)Screen.width / 2048f, (float)Screen.height / 1536f, 1);	
+		secondVect3 = new Vector3(Screen.width / 2048f, Screen.height / 1536f, 1);	
 	}
 
 	void OnGUI()

@@ -34,7 +34,7 @@ public class OverlayScreen : MonoBehaviour {
 		boxRect = new Rect(0, 0, 1920, 1080);
 
 		firstVect3 = new Vector3(1, 1, 1);
-		secondVect3 = new Vector3((float)Screen.width / 1920f, (float)Screen.height / 1080f, 1);
+		secondVect3 = new Vector3(Screen.width / 1920f, Screen.height / 1080f, 1);
 
 		NotEnoughCoinsUpgradeRect = new Rect(0, 0, 1920, 1080);
 		DoUwannaUnlockRect = new Rect(0, 0, 1920, 1080);
