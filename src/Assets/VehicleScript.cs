@@ -9,7 +9,7 @@ public class VehicleScript : MonoBehaviour
 	string airTimeText;
 
 	public static int Score = 500;
-	int temp;
+	int lastAirtimeScore;
 
 	public float distanceToGround;
 
@@ -321,11 +321,11 @@ public class VehicleScript : MonoBehaviour
 	#region addScore
 	private void addScore(int airtimeScore)
 	{
-		if (temp != airtimeScore)
+		if (lastAirtimeScore != airtimeScore)
 		{
 			Score += airTime;
 		}
-		temp = airtimeScore;
+		lastAirtimeScore = airtimeScore;
 	}
 	#endregion
 
