@@ -1,4 +1,4 @@
-// One test a job of shared/JOBS.md, played from the start as a player would, read off the screen print.
+// One test a job of the game, played from the start as a player would, read off the screen print.
 using System.Linq;
 using System.Text.RegularExpressions;
 using UnityEngine;
