@@ -110,11 +110,11 @@ public class OverlayScreen : MonoBehaviour {
 
 			if(MainMenu.CycleTyreUpgradeCounter >= 1)
 			{
-				GUI.Label(UpgradeCostRect, (MainMenu.CycleTyreUpgradeCost * 2).ToString() + "", scoreStyle);
+				GUI.Label(UpgradeCostRect, (MainMenu.CycleTyreUpgradeCost * 2).ToString(), scoreStyle);
 			}
 			else
 			{
-				GUI.Label(UpgradeCostRect, MainMenu.CycleTyreUpgradeCost.ToString() + "", scoreStyle);
+				GUI.Label(UpgradeCostRect, MainMenu.CycleTyreUpgradeCost.ToString(), scoreStyle);
 			}
 			
 			if(GUI.Button(YesRect, "", "Yes"))
@@ -161,11 +161,11 @@ public class OverlayScreen : MonoBehaviour {
 			
 			if(MainMenu.CycleGearUpgradeCounter >= 1)
 			{
-				GUI.Label(UpgradeCostRect, (MainMenu.CycleGearUpgradeCost * 2).ToString() + "", scoreStyle);
+				GUI.Label(UpgradeCostRect, (MainMenu.CycleGearUpgradeCost * 2).ToString(), scoreStyle);
 			}
 			else
 			{
-				GUI.Label(UpgradeCostRect, MainMenu.CycleGearUpgradeCost.ToString() + "", scoreStyle);
+				GUI.Label(UpgradeCostRect, MainMenu.CycleGearUpgradeCost.ToString(), scoreStyle);
 			}
 			
 			if(GUI.Button(YesRect, "", "Yes"))
@@ -212,11 +212,11 @@ public class OverlayScreen : MonoBehaviour {
 			
 			if(MainMenu.CycleEnergyUpgradeCounter >= 1)
 			{
-				GUI.Label(UpgradeCostRect, (MainMenu.CycleEnergyUpgradeCost * 2).ToString() + "", scoreStyle);
+				GUI.Label(UpgradeCostRect, (MainMenu.CycleEnergyUpgradeCost * 2).ToString(), scoreStyle);
 			}
 			else
 			{
-				GUI.Label(UpgradeCostRect, MainMenu.CycleEnergyUpgradeCost.ToString() + "", scoreStyle);
+				GUI.Label(UpgradeCostRect, MainMenu.CycleEnergyUpgradeCost.ToString(), scoreStyle);
 			}
 			
 			if(GUI.Button(YesRect, "", "Yes"))
@@ -263,11 +263,11 @@ public class OverlayScreen : MonoBehaviour {
 			
 			if(MainMenu.ScooterTyreUpgradeCounter >= 1)
 			{
-				GUI.Label(UpgradeCostRect, (MainMenu.ScooterTyreUpgradeCost * 2).ToString() + "", scoreStyle);
+				GUI.Label(UpgradeCostRect, (MainMenu.ScooterTyreUpgradeCost * 2).ToString(), scoreStyle);
 			}
 			else
 			{
-				GUI.Label(UpgradeCostRect, MainMenu.ScooterTyreUpgradeCost.ToString() + "", scoreStyle);
+				GUI.Label(UpgradeCostRect, MainMenu.ScooterTyreUpgradeCost.ToString(), scoreStyle);
 			}
 			
 			if(GUI.Button(YesRect, "", "Yes"))
@@ -314,11 +314,11 @@ public class OverlayScreen : MonoBehaviour {
 			
 			if(MainMenu.ScooterEngineUpgradeCounter >= 1)
 			{
-				GUI.Label(UpgradeCostRect, (MainMenu.ScooterEngineUpgradeCost * 2).ToString() + "", scoreStyle);
+				GUI.Label(UpgradeCostRect, (MainMenu.ScooterEngineUpgradeCost * 2).ToString(), scoreStyle);
 			}
 			else
 			{
-				GUI.Label(UpgradeCostRect, MainMenu.ScooterEngineUpgradeCost.ToString() + "", scoreStyle);
+				GUI.Label(UpgradeCostRect, MainMenu.ScooterEngineUpgradeCost.ToString(), scoreStyle);
 			}
 			
 			if(GUI.Button(YesRect, "", "Yes"))
@@ -365,11 +365,11 @@ public class OverlayScreen : MonoBehaviour {
 			
 			if(MainMenu.ScooterChassisUpgradeCounter >= 1)
 			{
-				GUI.Label(UpgradeCostRect, (MainMenu.ScooterChassisUpgradeCost * 2).ToString() + "", scoreStyle);
+				GUI.Label(UpgradeCostRect, (MainMenu.ScooterChassisUpgradeCost * 2).ToString(), scoreStyle);
 			}
 			else
 			{
-				GUI.Label(UpgradeCostRect, MainMenu.ScooterChassisUpgradeCost.ToString() + "", scoreStyle);
+				GUI.Label(UpgradeCostRect, MainMenu.ScooterChassisUpgradeCost.ToString(), scoreStyle);
 			}
 			
 			if(GUI.Button(YesRect, "", "Yes"))
@@ -416,11 +416,11 @@ public class OverlayScreen : MonoBehaviour {
 			
 			if(MainMenu.ScooterSuspensionUpgradeCounter >= 1)
 			{
-				GUI.Label(UpgradeCostRect, (MainMenu.ScooterSuspensionUpgradeCost * 2).ToString() + "", scoreStyle);
+				GUI.Label(UpgradeCostRect, (MainMenu.ScooterSuspensionUpgradeCost * 2).ToString(), scoreStyle);
 			}
 			else
 			{
-				GUI.Label(UpgradeCostRect, MainMenu.ScooterSuspensionUpgradeCost.ToString() + "", scoreStyle);
+				GUI.Label(UpgradeCostRect, MainMenu.ScooterSuspensionUpgradeCost.ToString(), scoreStyle);
 			}
 			
 			if(GUI.Button(YesRect, "", "Yes"))
@@ -467,11 +467,11 @@ public class OverlayScreen : MonoBehaviour {
 			
 			if(MainMenu.CarEngineUpgradeCounter >= 1)
 			{
-				GUI.Label(UpgradeCostRect, (MainMenu.CarEngineUpgradeCost * 2).ToString() + "", scoreStyle);
+				GUI.Label(UpgradeCostRect, (MainMenu.CarEngineUpgradeCost * 2).ToString(), scoreStyle);
 			}
 			else
 			{
-				GUI.Label(UpgradeCostRect, MainMenu.CarEngineUpgradeCost.ToString() + "", scoreStyle);
+				GUI.Label(UpgradeCostRect, MainMenu.CarEngineUpgradeCost.ToString(), scoreStyle);
 			}
 			
 			if(GUI.Button(YesRect, "", "Yes"))
@@ -518,11 +518,11 @@ public class OverlayScreen : MonoBehaviour {
 			
 			if(MainMenu.CarTyreUpgradeCounter >= 1)
 			{
-				GUI.Label(UpgradeCostRect, (MainMenu.CarTyreUpgradeCost * 2).ToString() + "", scoreStyle);
+				GUI.Label(UpgradeCostRect, (MainMenu.CarTyreUpgradeCost * 2).ToString(), scoreStyle);
 			}
 			else
 			{
-				GUI.Label(UpgradeCostRect, MainMenu.CarTyreUpgradeCost.ToString() + "", scoreStyle);
+				GUI.Label(UpgradeCostRect, MainMenu.CarTyreUpgradeCost.ToString(), scoreStyle);
 			}
 			
 			if(GUI.Button(YesRect, "", "Yes"))
@@ -569,11 +569,11 @@ public class OverlayScreen : MonoBehaviour {
 			
 			if(MainMenu.CarChassisUpgradeCounter >= 1)
 			{
-				GUI.Label(UpgradeCostRect, (MainMenu.CarChassisUpgradeCost * 2).ToString() + "", scoreStyle);
+				GUI.Label(UpgradeCostRect, (MainMenu.CarChassisUpgradeCost * 2).ToString(), scoreStyle);
 			}
 			else
 			{
-				GUI.Label(UpgradeCostRect, MainMenu.CarChassisUpgradeCost.ToString() + "", scoreStyle);
+				GUI.Label(UpgradeCostRect, MainMenu.CarChassisUpgradeCost.ToString(), scoreStyle);
 			}
 			
 			if(GUI.Button(YesRect, "", "Yes"))
@@ -620,11 +620,11 @@ public class OverlayScreen : MonoBehaviour {
 			
 			if(MainMenu.CarSuspensionUpgradeCounter >= 1)
 			{
-				GUI.Label(UpgradeCostRect, (MainMenu.CarSuspensionUpgradeCost * 2).ToString() + "", scoreStyle);
+				GUI.Label(UpgradeCostRect, (MainMenu.CarSuspensionUpgradeCost * 2).ToString(), scoreStyle);
 			}
 			else
 			{
-				GUI.Label(UpgradeCostRect, MainMenu.CarSuspensionUpgradeCost.ToString() + "", scoreStyle);
+				GUI.Label(UpgradeCostRect, MainMenu.CarSuspensionUpgradeCost.ToString(), scoreStyle);
 			}
 			
 			if(GUI.Button(YesRect, "", "Yes"))
@@ -668,7 +668,7 @@ public class OverlayScreen : MonoBehaviour {
 			MainMenu.ButtonsEnabled = false;
 			
 			GUI.DrawTexture(DoUwannaUnlockRect, DoUwannaUnlock);
-			GUI.Label(UpgradeCostRect, MainMenu.ScooterUnlockCost.ToString() + "", scoreStyle);
+			GUI.Label(UpgradeCostRect, MainMenu.ScooterUnlockCost.ToString(), scoreStyle);
 
 			if(GUI.Button(YesRect, "", "Yes"))
 			{
@@ -706,7 +706,7 @@ public class OverlayScreen : MonoBehaviour {
 			MainMenu.ButtonsEnabled = false;
 			
 			GUI.DrawTexture(DoUwannaUnlockRect, DoUwannaUnlock);
-			GUI.Label(UpgradeCostRect, MainMenu.CarUnlockCost.ToString() + "", scoreStyle);
+			GUI.Label(UpgradeCostRect, MainMenu.CarUnlockCost.ToString(), scoreStyle);
 			
 			if(GUI.Button(YesRect, "", "Yes"))
 			{

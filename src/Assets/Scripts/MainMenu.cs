@@ -624,7 +624,7 @@ public class MainMenu : MonoBehaviour {
 						
 						if (GUI.Button(StartFromCutSceneRect, "", "Start")) 
 							{
-								GUI.Label (LoadingRect, LoadingStr + "", scoreStyle);
+								GUI.Label (LoadingRect, LoadingStr, scoreStyle);
 								cycleFlag = true;			
 
 								Application.LoadLevel("InGame");
@@ -698,7 +698,7 @@ public class MainMenu : MonoBehaviour {
 						
 						if (GUI.Button(StartFromCutSceneRect, "", "Start")) 
 						{
-							GUI.Label (LoadingRect, LoadingStr + "", scoreStyle);							
+							GUI.Label (LoadingRect, LoadingStr, scoreStyle);							
 							bikeFlag = true;									
 							Application.LoadLevel("InGame");
 							
